@@ -1,0 +1,37 @@
+#!/usr/bin/env bash
+# bash run.sh test     installs what is missing, starts CUPS with the PDF printer, builds and runs all tests under Xvfb
+# bash run.sh example  the same set-up, then starts the example window
+set -euo pipefail
+cd "$(dirname "$0")"
+
+packages="mono-devel libgdiplus xvfb xauth cups printer-driver-cups-pdf poppler-utils fonts-wqy-zenhei"
+missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
+if [ -n "$missing" ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
+fi
+
+# The virtual printer: cups-pdf, the default printer; each job lands as job_<id>-<title>.pdf in ~/PDF.
+sed -i 's/^#\?Label .*/Label 1/' /etc/cups/cups-pdf.conf
+if ! lpstat -r >/dev/null 2>&1; then
+    pkill cupsd || true
+    cupsd
+    for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+fi
+lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_noopt.ppd -E
+lpoptions -d PDF >/dev/null
+
+export MONO_IOMAP=all
+case "${1:-test}" in
+    test)
+        xvfb-run -a dotnet test MallAdminShell.slnx
+        ;;
+    example)
+        dotnet build example/Example.csproj
+        if [ -n "${DISPLAY:-}" ]; then
+            mono example/bin/Debug/net48/Example.exe
+        else
+            xvfb-run -a mono example/bin/Debug/net48/Example.exe
+        fi
+        ;;
+esac
