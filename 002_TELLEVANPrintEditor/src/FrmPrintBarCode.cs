@@ -173,26 +173,26 @@ namespace TELLEVAN.PrintEditor
                     // The sale price shows whenever its box is checked.
                     if (printGoods.ExPrice1 > 0 && cbShowHeapcent.Checked)
                     {
-                        // An exNameList entry is used only when the list has more entries than its
-                        // position plus one. Otherwise the fixed name is used. If two names are
-                        // equal they share one key, and the later price replaces the earlier one.
-                        goodsPrice[exNameList.Count > 1 ? exNameList[0] : "积分"] = printGoods.ExPrice1.ToString();
+                        // An exNameList entry is used whenever the list holds it. Otherwise the fixed
+                        // name is used. If two names are equal they share one key, and the later
+                        // price replaces the earlier one.
+                        goodsPrice[exNameList.Count > 0 ? exNameList[0] : "积分"] = printGoods.ExPrice1.ToString();
                     }
                     if (printGoods.ExPrice2 > 0 && cbShowLottery.Checked)
                     {
-                        goodsPrice[exNameList.Count > 2 ? exNameList[1] : "彩票"] = printGoods.ExPrice2.ToString();
+                        goodsPrice[exNameList.Count > 1 ? exNameList[1] : "彩票"] = printGoods.ExPrice2.ToString();
                     }
                     if (printGoods.ExPrice3 > 0 && cbShowCoin.Checked)
                     {
-                        goodsPrice[exNameList.Count > 3 ? exNameList[2] : "代币"] = printGoods.ExPrice3.ToString();
+                        goodsPrice[exNameList.Count > 2 ? exNameList[2] : "代币"] = printGoods.ExPrice3.ToString();
                     }
                     if (printGoods.ExPrice4 > 0 && cbShowGoldCoin.Checked)
                     {
-                        goodsPrice[exNameList.Count > 4 ? exNameList[3] : "金币"] = printGoods.ExPrice4.ToString();
+                        goodsPrice[exNameList.Count > 3 ? exNameList[3] : "金币"] = printGoods.ExPrice4.ToString();
                     }
                     if (printGoods.ExPrice5 > 0 && cbShowDoll.Checked)
                     {
-                        goodsPrice[exNameList.Count > 5 ? exNameList[4] : "娃娃"] = printGoods.ExPrice5.ToString();
+                        goodsPrice[exNameList.Count > 4 ? exNameList[4] : "娃娃"] = printGoods.ExPrice5.ToString();
                     }
 
                     prn.PrintGift(printGoods, size, goodsPrice);

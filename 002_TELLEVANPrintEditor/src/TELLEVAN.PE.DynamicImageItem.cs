@@ -17,10 +17,10 @@ namespace TELLEVAN.PrintEditor
             base.Draw(g);
             if (setimg != null)
             {
-                // Drawn with Rec, the rotated bounds.
-                g.DrawImage(setimg, Rec);
+                // Drawn with RecPaint, as Canvas.Draw has already rotated the Graphics.
+                g.DrawImage(setimg, RecPaint);
             }else{
-                g.DrawImage(Properties.Resources.empimg, Rec);
+                g.DrawImage(Properties.Resources.empimg, RecPaint);
             }
         }  
     }
