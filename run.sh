@@ -13,15 +13,13 @@ fi
 
 # The virtual printer: cups-pdf, the default printer; each job lands as job_<id>-<title>.pdf in ~/PDF.
 sed -i 's/^#\?Label .*/Label 1/' /etc/cups/cups-pdf.conf
-if ! lpstat -r >/dev/null 2>&1; then
-    pkill cupsd || true
+if ! pgrep -x cupsd >/dev/null; then
     cupsd
-    for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+    for i in $(seq 50); do lpstat -r | grep -qx "scheduler is running" && break; sleep 0.2; done
 fi
-lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_noopt.ppd -E
+lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_noopt.ppd -E 2>/dev/null
 lpoptions -d PDF >/dev/null
 
-export MONO_IOMAP=all
 case "${1:-test}" in
     test)
         xvfb-run -a dotnet test MallAdminShell.slnx
