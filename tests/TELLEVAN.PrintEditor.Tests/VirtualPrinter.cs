@@ -25,19 +25,19 @@ namespace TELLEVAN.PrintEditor.Tests
             return int.Parse(name.Substring(4, name.IndexOf('-') - 4));
         }
 
-        static int LastJob()
+        static List<string> Jobs()
         {
-            return Directory.Exists(Folder) ? Directory.GetFiles(Folder, "job_*.pdf").Select(JobNumber).DefaultIfEmpty(0).Max() : 0;
+            return Directory.Exists(Folder) ? Directory.GetFiles(Folder, "job_*.pdf").OrderBy(JobNumber).ToList() : new List<string>();
         }
 
         /// <summary>Runs print and returns the PDFs of the jobs it sent, oldest first, once cups-pdf has written them all.</summary>
         public static List<string> Print(Action print, int jobs = 1)
         {
-            int last = LastJob();
+            int last = Jobs().Select(JobNumber).DefaultIfEmpty(0).Max();
             print();
             for (int i = 0; i < 300; i++)
             {
-                var files = Directory.GetFiles(Folder, "job_*.pdf").Where(f => JobNumber(f) > last).OrderBy(JobNumber).ToList();
+                var files = Jobs().Where(f => JobNumber(f) > last).ToList();
                 if (files.Count >= jobs && files.All(f => File.ReadAllText(f).TrimEnd().EndsWith("%%EOF")))
                 {
                     Assert.Equal(jobs, files.Count);
