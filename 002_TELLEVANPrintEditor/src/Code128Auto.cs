@@ -59,7 +59,7 @@ namespace ByteSoft.ByteLite.Zxing.Encode
         {
             int marginX = ShowBlank ? HorizontalMulriple * BarCellWidth : 0;
             int marginY = ShowBlank ? VerticalMulriple * BarCellWidth : 0;
-            Font font = DataDisplay ? new Font(FontFamily, FontSize, GraphicsUnit.Pixel) : null;
+            Font font = DataDisplay ? new Font(FontFamily, FontSize) : null;
             int textHeight = font == null ? 0 : font.Height;
             int width = modules.Length * BarCellWidth + marginX * 2;
             Bitmap bmp = new Bitmap(width, BarHeight + textHeight + marginY * 2);
