@@ -3,6 +3,8 @@
 # bash run.sh example  the same set-up, then starts the example window
 set -euo pipefail
 cd "$(dirname "$0")"
+# CI may start this with a bare environment: cupsd needs PATH exported, the tests find ~/PDF by HOME.
+export PATH="${PATH:-/usr/bin:/bin}:/usr/sbin:/sbin" HOME="${HOME:-$(getent passwd "$(id -u)" | cut -d: -f6)}"
 
 packages="mono-devel libgdiplus xvfb xauth cups printer-driver-cups-pdf poppler-utils fonts-wqy-zenhei"
 missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)

@@ -70,7 +70,7 @@ namespace TELLEVAN.PrintEditor.Tests
 
         static string Run(string tool, string args)
         {
-            var psi = new ProcessStartInfo(tool, args) { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+            var psi = new ProcessStartInfo(tool, args) { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 };
             using (var p = Process.Start(psi))
             {
                 string output = p.StandardOutput.ReadToEnd();
