@@ -24,7 +24,8 @@ lpoptions -d PDF >/dev/null
 
 case "${1:-test}" in
     test)
-        xvfb-run -a dotnet test MallAdminShell.slnx
+        dotnet build MallAdminShell.slnx
+        xvfb-run -a dotnet test MallAdminShell.slnx --no-build
         ;;
     example)
         dotnet build example/Example.csproj
