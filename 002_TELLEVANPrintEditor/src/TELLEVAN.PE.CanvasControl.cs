@@ -161,12 +161,14 @@ namespace TELLEVAN.PrintEditor
         }
         /// <summary>
         /// Arrow keys move one unit in item coordinates, without the Flip mapping MoveBy uses. Edge
-        /// checks compare against the control's size.
+        /// checks compare against the control's size. They are input keys, so focus stays here.
         /// </summary>
         private void CanvasControl_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (_SelectedItem == null)
                 return;
+            if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+                e.IsInputKey = true;
             if (e.KeyCode == Keys.Left && _SelectedItem.X > 0)
             {
                 _SelectedItem.X-=1;

@@ -175,7 +175,11 @@ namespace TELLEVAN.PrintEditor.Tests
             Mouse(control, "OnMouseDown", 15, 25);
             Mouse(control, "OnMouseUp", 15, 25);
             foreach (var key in new[] { Keys.Right, Keys.Right, Keys.Down, Keys.Left, Keys.Up, Keys.Up })
-                Raise(control, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+            {
+                var args = new PreviewKeyDownEventArgs(key);
+                Raise(control, "OnPreviewKeyDown", args);
+                Assert.True(args.IsInputKey);
+            }
             Assert.Equal(new Point(11, 19), new Point(item.X, item.Y));
 
             Raise(control, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.C | Keys.Control));
