@@ -15,10 +15,12 @@ fi
 
 # The virtual printer: cups-pdf, the default printer; each job lands as job_<id>-<title>.pdf in ~/PDF.
 sed -i 's/^#\?Label .*/Label 1/' /etc/cups/cups-pdf.conf
-if ! pgrep -x cupsd >/dev/null; then
-    cupsd
-    for i in $(seq 50); do lpstat -r | grep -qx "scheduler is running" && break; sleep 0.2; done
-fi
+# Wait for the scheduler; start cupsd when none runs (one that is still stopping, as when a session has just ended, is waited out).
+for i in $(seq 50); do
+    lpstat -r | grep -qx "scheduler is running" && break
+    pgrep -x cupsd >/dev/null || cupsd || true
+    sleep 0.2
+done
 lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_noopt.ppd -E 2>/dev/null
 lpoptions -d PDF >/dev/null
 
