@@ -83,6 +83,8 @@ namespace TELLEVAN.PrintEditor
             PointF pf = new PointF(2, (float)p.Y + img.Height + 5);
 
             grp.DrawString(_Content, fnt, brh, pf);
+            fnt.Dispose();
+            img.Dispose();
 
             // The content is cleared after drawing, so each call to PrintString must supply fresh
             // text.
@@ -126,7 +128,7 @@ namespace TELLEVAN.PrintEditor
 
                 // Zero margins let the label layout start at the paper edge, because the drawing
                 // offsets are absolute.
-                doc.PrinterSettings.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+                doc.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
 
                 doc.PrintPage += new PrintPageEventHandler(doc_PrintGiftPageJALLERO);
 
@@ -141,7 +143,7 @@ namespace TELLEVAN.PrintEditor
             using (PrintDocument doc = new PrintDocument())
             {
 
-                doc.PrinterSettings.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+                doc.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
 
                 doc.PrintPage += new PrintPageEventHandler(doc_PrintGiftPageByProperties);
 
@@ -176,7 +178,8 @@ namespace TELLEVAN.PrintEditor
             grp.DrawString(_Goods.GoodsName, fnt, Brushes.Black, new PointF(8, currenty));
             currenty += fonth;
 
-            DrawCode(grp, _Goods.GoodsNo, currenty, 0, (byte)(barheight - 2));
+            // DrawCode takes the height as a byte, so it is kept within 0 to 255 units.
+            DrawCode(grp, _Goods.GoodsNo, currenty, 0, (byte)Math.Max(0, Math.Min(255, barheight - 2)));
 
             currenty += barheight;
 
@@ -192,6 +195,7 @@ namespace TELLEVAN.PrintEditor
                     new PointF(8, currenty));
                 }
             }
+            fnt.Dispose();
         }
 
         /// <summary>
@@ -220,7 +224,9 @@ namespace TELLEVAN.PrintEditor
 
             var namesize = grp.MeasureString(_Goods.GoodsName, fnt).Height;
             var pricesize = grp.MeasureString(_Goods.GoodsPrice, fnt).Height;
-            var barcodetxtsize = grp.MeasureString(_Goods.GoodsNo, new Font("宋体", 8)).Height;
+            Font noFont = new Font("宋体", 8);
+            var barcodetxtsize = grp.MeasureString(_Goods.GoodsNo, noFont).Height;
+            noFont.Dispose();
             // If the name, the price and the number text leave less than 10 units, the number text
             // is dropped first. If there is still not enough room, the price height is then
             // treated as zero.
@@ -239,6 +245,7 @@ namespace TELLEVAN.PrintEditor
             // Below 10 units no usable barcode fits, so the page is left with only the names.
             if (barheight < 10)
             {
+                fnt.Dispose();
                 return;
             }
             // The bar height is capped at 100 so that tall labels do not stretch the barcode.
@@ -250,6 +257,7 @@ namespace TELLEVAN.PrintEditor
             currenty += namesize;
 
             DrawJALLEROCodeAndExPrice(grp, fnt, barheight, (int)pricesize, (int)currenty, showbarcode, (int)barcodetxtsize);
+            fnt.Dispose();
             // Clearing the goods makes any further page event return early, so only one label is
             // printed per call.
             _Goods = null;
@@ -272,11 +280,13 @@ namespace TELLEVAN.PrintEditor
             if (showbarcode)
             {
                 //品番
-                grp.DrawString(_Goods.GoodsNo, new Font("黑体", 8, FontStyle.Bold), Brushes.Black,
+                Font noFont = new Font("黑体", 8, FontStyle.Bold);
+                grp.DrawString(_Goods.GoodsNo, noFont, Brushes.Black,
                 new PointF(8, curry));
 
-                grp.DrawString(_Goods.GoodsNo, new Font("黑体", 8, FontStyle.Bold), Brushes.Black,
+                grp.DrawString(_Goods.GoodsNo, noFont, Brushes.Black,
                    new PointF(156, curry));
+                noFont.Dispose();
             }
             #endregion
 
@@ -322,6 +332,7 @@ namespace TELLEVAN.PrintEditor
             }
 
             grp.DrawImage(b, xpos, ypos);
+            b.Dispose();
         }
 
         /// <summary>
@@ -450,6 +461,7 @@ namespace TELLEVAN.PrintEditor
                     index++;
                 }
             }
+            fnt.Dispose();
         }
     }
 

@@ -146,6 +146,19 @@ namespace TELLEVAN.PrintEditor.Tests
             Assert.DoesNotContain("6901234567892", small);
         }
 
+        [Fact]
+        public void LabelWithProperties_KeepsTheBarcodeHeightInRange_OnATallOrAShortLabel()
+        {
+            var pages = VirtualPrinter.Print(() =>
+            {
+                new TicketPrinter().PrintGift(Bear(), new Size(130, 300), new Dictionary<string, string>());
+                new TicketPrinter().PrintGift(Bear(), new Size(130, 40), new Dictionary<string, string> { { "售价", "￥39.90" }, { "彩票", "300" } });
+            }, 2);
+
+            Assert.InRange(VirtualPrinter.TallestBar(pages[0]), 254, 257);
+            Assert.InRange(VirtualPrinter.TallestBar(pages[1]), 0, 20);
+        }
+
         static int CountOf(string text, string part)
         {
             return (text.Length - text.Replace(part, "").Length) / part.Length;

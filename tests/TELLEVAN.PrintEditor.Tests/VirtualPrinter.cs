@@ -56,15 +56,36 @@ namespace TELLEVAN.PrintEditor.Tests
         /// <summary>The barcodes or QR codes that ZXing finds on the page rendered at 300 dpi, top to bottom.</summary>
         public static List<string> Codes(string pdf, BarcodeFormat format)
         {
-            string png = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(pdf));
-            Run("pdftoppm", "-r 300 -png -singlefile " + pdf + " " + png);
-            using (var bmp = new Bitmap(png + ".png"))
+            using (var bmp = Render(pdf, 300))
             {
                 var reader = new BarcodeReader { AutoRotate = false };
                 reader.Options.TryHarder = true;
                 reader.Options.PossibleFormats = new List<BarcodeFormat> { format };
                 var results = reader.DecodeMultiple(bmp) ?? new Result[0];
                 return results.OrderBy(r => r.ResultPoints.Min(p => p.Y)).Select(r => r.Text).ToList();
+            }
+        }
+
+        static Bitmap Render(string pdf, int dpi)
+        {
+            string png = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(pdf));
+            Run("pdftoppm", "-r " + dpi + " -png -singlefile " + pdf + " " + png);
+            return new Bitmap(png + ".png");
+        }
+
+        /// <summary>The longest unbroken dark vertical run on the page, in page units (1/100 inch): a barcode's bar height.</summary>
+        public static int TallestBar(string pdf)
+        {
+            using (var bmp = Render(pdf, 100))
+            {
+                int tallest = 0;
+                for (int x = 0; x < bmp.Width; x++)
+                    for (int y = 0, run = 0; y < bmp.Height; y++)
+                    {
+                        run = bmp.GetPixel(x, y).GetBrightness() < 0.5f ? run + 1 : 0;
+                        tallest = Math.Max(tallest, run);
+                    }
+                return tallest;
             }
         }
 
