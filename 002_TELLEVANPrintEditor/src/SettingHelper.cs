@@ -31,6 +31,8 @@ namespace TELLEVAN.PrintEditor
                     if (items.Length == 2)
                     {
                         var type = assemble.GetType(items[0]);
+                        // A type no longer in the assembly, as after a rename, is skipped like a bad line.
+                        if (type == null) return;
                         var obj = ((SettingModelBase)Activator.CreateInstance(type)).Init(items[1]);
                         // A later line for the same type replaces an earlier one.
                         DicSettingModel[type] = obj;

@@ -177,6 +177,11 @@ namespace TELLEVAN.PrintEditor.Tests
             Assert.NotSame(model, read);
             Assert.Equal(model.ToString(), read.ToString());
             Assert.Equal("Number|7", SettingHelper.GetSetting<UnstoredSetting>().ToString());
+
+            // A line for a type that no longer exists is skipped; the rest still load.
+            File.AppendAllText(file, "TELLEVAN.PrintEditor.RenamedSettingModel=Number|1" + System.Environment.NewLine);
+            typeof(SettingHelper).TypeInitializer.Invoke(null, null);
+            Assert.Equal(model.ToString(), SettingHelper.GetSetting<PrintSettingModel>().ToString());
         }
 
         public class UnstoredSetting : SettingModelBase
