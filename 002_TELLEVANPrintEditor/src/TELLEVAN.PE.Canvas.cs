@@ -81,6 +81,8 @@ namespace TELLEVAN.PrintEditor
             }
             catch (Exception exp)
             {
+                // A broken layout reaches the caller instead of leaving the canvas half loaded in silence.
+                throw;
             }
         }
         /// <summary>

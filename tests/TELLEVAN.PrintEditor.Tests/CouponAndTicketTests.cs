@@ -31,6 +31,10 @@ namespace TELLEVAN.PrintEditor.Tests
             foreach (var value in new[] { "双十二促销", "B20261214", "满减券", "0001", "2026-12-31", "全场八折", "全场通用", "2026-12-14 10:00", "每单限用一张" })
                 Assert.Contains(value, text);
             Assert.Equal(new[] { "CP202612140001" }, VirtualPrinter.Codes(pages[0], BarcodeFormat.QR_CODE));
+
+            // A layout with a bad number is reported, not printed half loaded.
+            coupon.PrintTemplate = Canvas.DefaultXml.Replace("h=\"330\"", "h=\"330mm\"");
+            Assert.ThrowsAny<System.Exception>(() => new PrintPromotionCoupon().PrintCouponForTempLate(coupon));
         }
 
         [Fact]
