@@ -66,8 +66,8 @@ namespace TELLEVAN.PrintEditor
             XmlNode n = base.ToXml(doc);
             using (MemoryStream st = new MemoryStream())
             {
-                // Stored as GIF inside a CDATA section; FromXml reads it back as Base64.
-                Img.Save(st, ImageFormat.Gif);
+                // Stored as PNG, which keeps every colour, inside a CDATA section; FromXml reads it back as Base64.
+                Img.Save(st, ImageFormat.Png);
                 XmlCDataSection cdata = doc.CreateCDataSection(Convert.ToBase64String(st.ToArray()));
                 n.AppendChild(cdata);
             }

@@ -27,7 +27,10 @@ namespace TELLEVAN.PrintEditor.Tests
             var canvas = new Canvas();
             canvas.FromXmlString("<C w=\"200\" h=\"100\" f=\"3\"><I x=\"5\" y=\"6\" w=\"20\" h=\"30\" n=\"图\" t=\"TELLEVAN.PrintEditor.DynamicImageItem\" /></C>");
             canvas.AddItem(new TextItem { X = 1, Y = 2, Width = 80, Content = "静态\r\n文本", FontName = "DejaVu Sans", Style = "Bold", Size = 12 });
-            canvas.AddItem(new ImageItem { X = 40, Y = 3, Width = 10, Height = 10, Img = Filled(Color.Red, 10, 10) });
+            var photo = new Bitmap(20, 20);
+            foreach (int i in Enumerable.Range(0, 400))
+                photo.SetPixel(i % 20, i / 20, Color.FromArgb(i % 20 * 12, i / 20 * 12, 100));
+            canvas.AddItem(new ImageItem { X = 40, Y = 3, Width = 10, Height = 10, Img = photo });
             canvas.AddItem(new QRCodeItem { X = 60, Width = 40, Data = "QR-1", PresantNum = 2 });
             canvas.AddItem(new DynamicTextItem { Name = "名称", Content = "x" });
             canvas.AddItem(new DynamicQRCodeItem { Name = "编号", Data = "QR-2" });
@@ -36,14 +39,14 @@ namespace TELLEVAN.PrintEditor.Tests
             var read = new Canvas();
             read.FromXmlString(xml);
 
-            // The image goes through GIF, whose bytes may differ on saving again: its pixels are compared below.
+            // The image's bytes may differ on saving again: its pixels, 400 colours, are compared below.
             Func<string, string> withoutImage = x => Regex.Replace(x, @"<!\[CDATA\[.*?\]\]>", "");
             Assert.Equal(withoutImage(xml), withoutImage(read.ToXmlString()));
             Assert.Equal(3, read.Flip);
             Assert.Equal(new[] { "DynamicImageItem", "TextItem", "ImageItem", "QRCodeItem", "DynamicTextItem", "DynamicQRCodeItem" },
                 read.GetAllItem().Select(i => i.GetType().Name));
-            var pixel = ((Bitmap)((ImageItem)read.GetAllItem()[2]).Img).GetPixel(5, 5);
-            Assert.True(pixel.R > 240 && pixel.G == 0 && pixel.B == 0);
+            var img = (Bitmap)((ImageItem)read.GetAllItem()[2]).Img;
+            Assert.All(Enumerable.Range(0, 400), i => Assert.Equal(photo.GetPixel(i % 20, i / 20).ToArgb(), img.GetPixel(i % 20, i / 20).ToArgb()));
         }
 
         [Fact]
