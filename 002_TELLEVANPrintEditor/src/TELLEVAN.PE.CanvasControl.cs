@@ -50,13 +50,14 @@ namespace TELLEVAN.PrintEditor
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, this.Width, this.Height);
+            e.Graphics.FillRectangle(Brushes.White, 0, 0, this.Width, this.Height);
             Canvas.Draw(e.Graphics, false);
             if (_SelectedItem != null)
             {
                 Pen p = new Pen(Color.Red, 1);
                 p.DashStyle = DashStyle.Dash;
                 e.Graphics.DrawRectangle(p, _SelectedItem.RecPaint);
+                p.Dispose();
             }
         }
         public event SelectItemValueChanged OnItemValueChanged;
@@ -162,9 +163,12 @@ namespace TELLEVAN.PrintEditor
         /// <summary>
         /// Arrow keys move one unit in item coordinates, without the Flip mapping MoveBy uses. Edge
         /// checks compare against the control's size. They are input keys, so focus stays here.
+        /// Like the mouse, keys change nothing while ReadOnly.
         /// </summary>
         private void CanvasControl_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
+            if (_ReadOnly)
+                return;
             if (_SelectedItem == null)
                 return;
             if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)

@@ -143,6 +143,8 @@ namespace TELLEVAN.PrintEditor
             {
                 g.DrawString(lstStr[index], ft, bh, (float)X, (float)(Y + index * LineHeight));
             }
+            ft.Dispose();
+            bh.Dispose();
         }
     }
 }
