@@ -43,7 +43,7 @@ namespace TELLEVAN.PrintEditor
             cmbPrintStyle.SelectedIndexChanged += cmbPrintStyle_SelectedIndexChanged;
             cbList.ForEach(cb =>
             {
-                cb.CheckedChanged += checkBox1_CheckedChanged;
+                cb.CheckedChanged += cbShow_CheckedChanged;
             });
         }
 
@@ -120,23 +120,13 @@ namespace TELLEVAN.PrintEditor
                     // Zero or negative amounts print nothing for that goods.
                     for (int i = 0; i < printGoods.PrintAmount; i++)
                     {
-                        PrintGoods printGoodsMy = printGoods;
-
-
-                        if (printGoodsMy != null)
-                            {
-                              PrintGift(printer, printGoodsMy, size, printMode);
-                            }
+                        if (printGoods != null)
+                        {
+                            PrintGift(printer, printGoods, size, printMode);
+                        }
 
                         // Each label is followed by a 50 ms pause.
-                        if (cmbPrintStyle.SelectedIndex == 2)
-                        {
-                            Thread.Sleep(50);
-                        }
-                        else
-                        {
-                            Thread.Sleep(50);
-                        }
+                        Thread.Sleep(50);
 
                     }
                 }
@@ -289,7 +279,7 @@ namespace TELLEVAN.PrintEditor
         #region 选择显示控制
 
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbShow_CheckedChanged(object sender, EventArgs e)
         {
             // All six flags are saved together on any single change.
             CheckBoxSelectShow();
