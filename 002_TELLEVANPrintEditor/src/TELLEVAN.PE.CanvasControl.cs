@@ -25,10 +25,10 @@ namespace TELLEVAN.PrintEditor
         /// </summary>
         public BaseItem SelectItemByXY(int X, int Y)
         {
-            BaseItem Oldit = Canvas.FindItemInPos(X, Y);
-            if (Oldit != _SelectedItem)
+            BaseItem hitItem = Canvas.FindItemInPos(X, Y);
+            if (hitItem != _SelectedItem)
             {
-                _SelectedItem = Oldit;
+                _SelectedItem = hitItem;
                 if (OnSelectChanged != null)
                 {
                     OnSelectChanged();
