@@ -13,7 +13,6 @@ namespace TELLEVAN.PrintEditor
         private string _Content;
         private PrintGoods _Goods;
         private Size _printsize;
-        private Image DTImage;
 
         private List<string> _PrintCodeBeforString;
 
@@ -80,7 +79,7 @@ namespace TELLEVAN.PrintEditor
 
             Font fnt = new Font("宋体", 10, FontStyle.Regular);
             Brush brh = Brushes.Black;
-            PointF pf = new PointF(2, (float)p.Y + img.Height + 5);
+            PointF pf = new PointF(2, p.Y + img.Height + 5);
 
             grp.DrawString(_Content, fnt, brh, pf);
             fnt.Dispose();
@@ -161,7 +160,6 @@ namespace TELLEVAN.PrintEditor
                 return;
             }
             Graphics grp = e.Graphics;
-            int w = _printsize.Width;
             int h = _printsize.Height;
             float currenty = 5f;
 
@@ -209,7 +207,6 @@ namespace TELLEVAN.PrintEditor
                 return;
             }
             Graphics grp = e.Graphics;
-            int w = _printsize.Width;
             int h = _printsize.Height;
             float currenty = 8f;
 
@@ -437,7 +434,7 @@ namespace TELLEVAN.PrintEditor
                 if (!string.IsNullOrEmpty(_Code) && codeindex > -1 && codeindex <= index)
                 {
                     var barheight = sz.Height - 2;
-                    DrawCode(grp, param, currentY, 1, (byte)(barheight));
+                    DrawCode(grp, param, currentY, 1, (byte)barheight);
                 }
                 else
                 {
