@@ -79,7 +79,7 @@ namespace TELLEVAN.PrintEditor
 
                 }
             }
-            catch (Exception exp)
+            catch
             {
                 // A broken layout reaches the caller instead of leaving the canvas half loaded in silence.
                 throw;
@@ -164,8 +164,7 @@ namespace TELLEVAN.PrintEditor
             float w = this.Width;
             float h = this.Height;
             g.TranslateTransform(0, 0);
-            int f=this.Flip;
-            switch (f)
+            switch (Flip)
             {
                 case 1:
                     g.RotateTransform(90);

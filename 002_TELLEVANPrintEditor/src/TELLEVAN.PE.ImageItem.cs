@@ -53,7 +53,7 @@ namespace TELLEVAN.PrintEditor
                 MemoryStream stream = new MemoryStream(Convert.FromBase64String(node.InnerText.Replace(' ', '+')));
                 Img = Image.FromStream(stream);
             }
-            catch (Exception exp) { }
+            catch { }
 
            
         }

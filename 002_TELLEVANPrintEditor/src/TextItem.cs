@@ -126,7 +126,7 @@ namespace TELLEVAN.PrintEditor
         {
             base.Draw(g);
             // Style must be a FontStyle name such as "Regular", or Enum.Parse throws here.
-            Font ft = new Font(FontName, (float)Size, (FontStyle)Enum.Parse(typeof(FontStyle), Style));
+            Font ft = new Font(FontName, Size, (FontStyle)Enum.Parse(typeof(FontStyle), Style));
             Brush bh = new SolidBrush(Color.Black);
             var lstStr = GetStringRows(g,ft,Content,Width);
             // Height is worked out again on every draw from the wrapped rows, for example 3 rows
@@ -141,7 +141,7 @@ namespace TELLEVAN.PrintEditor
             }
             for (int index = 0; index < lstStr.Count; index++)
             {
-                g.DrawString(lstStr[index], ft, bh, (float)X, (float)(Y + index * LineHeight));
+                g.DrawString(lstStr[index], ft, bh, X, Y + index * LineHeight);
             }
             ft.Dispose();
             bh.Dispose();
